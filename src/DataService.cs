@@ -1,0 +1,14 @@
+using System.Collections.Generic;
+
+namespace brasaren
+{
+    class DataService
+    {
+        private Dictionary<string, List<float>> data = new Dictionary<string, List<float>>();
+
+        public Dictionary<string, List<float>> getData()
+        {
+            return data;
+        }
+    }
+}
