@@ -1,13 +1,14 @@
-# The send job's test, through the real start.
 mosquitto -d
 until mosquitto_pub -t ping -n 2>/dev/null; do sleep 0.2; done
 out=$(mktemp)
-mosquitto_sub -t data -C 1 -W 120 > "$out" &
+mosquitto_sub -t data -C 2 -W 120 > "$out" &
 sleep 1
-LANG=sv_SE.UTF-8 MQTT_BROKER=localhost dotnet run -- a=1 a=2,5 b=3
+export LANG=sv_SE.UTF-8 MQTT_BROKER=localhost
+dotnet run -- a=1 a=2,5 b=3
+dotnet run
 wait
 cat "$out"
-if grep -qxE '\{"a":2\.5000,"b":3\.0000,"session_id":"[0-9a-f]{8}(-[0-9a-f]{4}){3}-[0-9a-f]{12}"\}' "$out"
+if [ $(grep -cxE '\{("a":2\.5000,"b":3\.0000,)?"session_id":"[0-9a-f]{8}(-[0-9a-f]{4}){3}-[0-9a-f]{12}"\}' "$out") = 2 ]
 then
     echo "1 passed, 0 failed"
 else

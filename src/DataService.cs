@@ -4,7 +4,7 @@ namespace brasaren
 {
     class DataService
     {
-        private Dictionary<string, List<float>> data = new Dictionary<string, List<float>>();
+        private Dictionary<string, List<float>> data = new();
 
         public Dictionary<string, List<float>> getData()
         {

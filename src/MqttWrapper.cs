@@ -13,7 +13,7 @@ namespace brasaren
         public MqttWrapper(GameService gameService)
         {
             // Random client id, since a broker disconnects an earlier client sharing an id.
-            client.Connect(Guid.NewGuid().ToString(), "example_client", "CHANGE_ME_PASSWORD");
+            client.Connect(Guid.NewGuid().ToString(), Environment.GetEnvironmentVariable("MQTT_USER") ?? "example_client", Environment.GetEnvironmentVariable("MQTT_PASSWORD") ?? "CHANGE_ME_PASSWORD");
             this.gameService = gameService;
         }
 
@@ -35,7 +35,7 @@ namespace brasaren
                 message += "\"" + title + "\":" + value.ToString("0.0000").Replace(',', '.');
                 first = false;
             }
-            message += ",\"session_id\":\"" + this.gameService.getSessionId().ToString() + "\"}";
+            message += (first ? "" : ",") + "\"session_id\":\"" + this.gameService.getSessionId().ToString() + "\"}";
             client.Publish("data", Encoding.UTF8.GetBytes(message));
         }
     }

@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-
 namespace brasaren
 {
     class Program
@@ -10,7 +8,7 @@ namespace brasaren
             foreach (string arg in args)
             {
                 string[] sample = arg.Split('=');
-                dataService.getData().TryAdd(sample[0], new List<float>());
+                dataService.getData().TryAdd(sample[0], new());
                 dataService.getData()[sample[0]].Add(float.Parse(sample[1]));
             }
             new MqttWrapper(new GameService()).send(dataService);

@@ -3,15 +3,9 @@ using MQTTnet;
 
 namespace uPLibrary.Networking.M2Mqtt
 {
-    class MqttClient
+    class MqttClient(string host)
     {
         private IMqttClient client = new MqttClientFactory().CreateMqttClient();
-        private string host;
-
-        public MqttClient(string host)
-        {
-            this.host = host;
-        }
 
         public void Connect(string clientId, string username, string password)
         {
