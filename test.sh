@@ -8,7 +8,8 @@ dotnet run -- a=1 a=2,5 b=3
 dotnet run
 wait
 cat "$out"
-if [ $(grep -cxE '\{("a":2\.5000,"b":3\.0000,)?"session_id":"[0-9a-f]{8}(-[0-9a-f]{4}){3}-[0-9a-f]{12}"\}' "$out") = 2 ]
+id='"session_id":"[0-9a-f]{8}(-[0-9a-f]{4}){3}-[0-9a-f]{12}"\}'
+if grep -qxE '\{"a":2\.5000,"b":3\.0000,'"$id" "$out" && grep -qxE '\{'"$id" "$out"
 then
     echo "1 passed, 0 failed"
 else
