@@ -8,7 +8,7 @@ namespace brasaren
     class MqttWrapper
     {
         private GameService gameService;
-        uPLibrary.Networking.M2Mqtt.MqttClient client = new MqttClient(Environment.GetEnvironmentVariable("MQTT_BROKER") ?? "broker.example");
+        MqttClient client = new MqttClient(Environment.GetEnvironmentVariable("MQTT_BROKER") ?? "broker.example");
 
         public MqttWrapper(GameService gameService)
         {
